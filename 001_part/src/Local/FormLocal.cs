@@ -277,10 +277,11 @@ namespace 七日杀工具集.Local
         private void DefaultFilter()
         {
             // Clear and Checked raise TextChanged or CheckedChanged only when the value actually
-            // changes. If the filter is already default, StrItemsF is not rebuilt.
+            // changes, so the list is rebuilt here as well, for a filter that is already default.
             tboxFilter.Clear();
             ckboxEnTCh.Checked = true;
             ckboxEnNTCh.Checked = true;
+            tboxFilter_TextChanged(null, null);
         }
 
         /// <summary>

@@ -206,11 +206,12 @@ namespace 七日杀工具集.Stack
                     /*检查是否修改数据*/
                     if (numEDStack.Value.ToString() != tboxESStack.Text)
                     {
-                        // Writes the edited number back to the first entry in StackItems whose ID
-                        // matches the shown ID. It only writes when the number differs from the
+                        // Writes the edited number back to the entry in StackItems whose ID and
+                        // type match the shown ones, since items and blocks number their ids
+                        // separately. It only writes when the number differs from the
                         // original stack text. For example, original "64" with the box set to 128
                         // stores "128"; original "64" with the box at 64 writes nothing.
-                        var tItems = (this.StackItems.Where(S => S.ID == tboxEID.Text).ToList())[0].StackNum = numEDStack.Value.ToString();
+                        var tItems = (this.StackItems.Where(S => S.ID == tboxEID.Text && S.Stacktype.ToString() == tboxEType.Text).ToList())[0].StackNum = numEDStack.Value.ToString();
                     }
                 }
             }
