@@ -10,13 +10,13 @@ public class UIInputRelay : MonoBehaviour {
 	
 	protected void OnPress(bool _isPressed) {
 	    if (receiver != null) {
-	        receiver.SendMessage(RPCs.Hovering, _isPressed, SendMessageOptions.DontRequireReceiver);
+	        receiver.SendMessage(RPCs.Pressed, _isPressed, SendMessageOptions.DontRequireReceiver);
 	    }
 	}
 	
 	protected void OnHover(bool _isHovering) {
 	    if (receiver != null) {
-	        receiver.SendMessage(RPCs.Pressed, _isHovering, SendMessageOptions.DontRequireReceiver);
+	        receiver.SendMessage(RPCs.Hovering, _isHovering, SendMessageOptions.DontRequireReceiver);
 	    }
 	}
 }
