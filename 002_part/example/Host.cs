@@ -95,6 +95,57 @@ public static class Host
         return parent.AddChild(new T(), view);
     }
 
+    /// <summary>The character sheet group, and the character window it opens, registered with XUi.</summary>
+    public static XUiC_CharacterSheetWindowGroup CharacterSheet(out XUiC_ActiveBuffList buffs, out XUiC_WindowSelector selector)
+    {
+        XUiC_CharacterSheetWindowGroup group = new XUiC_CharacterSheetWindowGroup();
+        buffs = Child<XUiC_ActiveBuffList>(group, "activeEffects");
+        XUiController characterWindow = new XUiController();
+        selector = Child<XUiC_WindowSelector>(characterWindow, "windowSelector");
+        XUi.Instance.WindowGroups["characterwindow"] = characterWindow;
+        return group;
+    }
+
+    /// <summary>The colour picker with a 100x100 square and a 10x100 hue strip, shown on the
+    /// screen at (0, 0) and (200, 0).</summary>
+    public static XUiC_ColorPicker ColorPicker(out XUiV_Texture square, out XUiV_Texture strip, out XUiV_Sprite cursor, out XUiV_Sprite final)
+    {
+        XUiC_ColorPicker picker = new XUiC_ColorPicker();
+        XUiV_Texture sq = square = new XUiV_Texture { Size = new Vector2i(100, 100) };
+        XUiV_Texture st = strip = new XUiV_Texture { Size = new Vector2i(10, 100) };
+        cursor = new XUiV_Sprite();
+        final = new XUiV_Sprite();
+        Child<XUiController>(picker, "cpTexture", square);
+        Child<XUiController>(picker, "hueTexture", strip);
+        Child<XUiController>(picker, "cursor", cursor);
+        Child<XUiController>(picker, "finalTexture", final);
+        Screen.Show(() => sq.Texture, 0, 0);
+        Screen.Show(() => st.Texture, 200, 0);
+        return picker;
+    }
+
+    public static readonly string[] Protections = { "valueProtConcussive", "valueProtPuncture", "valueProtRadiation", "valueProtWaterproof", "valueProtInsulation", "valueProtFireproof" };
+
+    /// <summary>The character frame window with the child views it looks up.</summary>
+    public static XUiC_CharacterFrameWindow CharacterFrame(out XUiController skinwear, out XUiV_Label level, out XUiV_Label name, out XUiV_Texture head, out XUiV_Label[] protection)
+    {
+        XUiC_CharacterFrameWindow window = new XUiC_CharacterFrameWindow();
+        skinwear = Child<XUiController>(window, "playerSkinwear");
+        level = new XUiV_Label();
+        name = new XUiV_Label();
+        head = new XUiV_Texture { Size = new Vector2i(200, 300) };
+        Child<XUiController>(window, "nameText", level);
+        Child<XUiController>(window, "characterName", name);
+        Child<XUiController>(window, "headImage", head);
+        protection = Protections.Select(id => { XUiV_Label l = new XUiV_Label(); Child<XUiController>(window, id, l); return l; }).ToArray();
+        return window;
+    }
+
+    public static readonly string[] Stats = { "playerCoreTemp", "playerDeathsname", "playerDeaths", "playerFoodname", "playerFood", "playerFoodnamePercent", "playerFoodPercent",
+        "playerItemsCrafted", "playerItemsCraftedname", "playerLevel", "playerLevelname", "playerLevelPercent", "playerLongestLife", "playerLongestLifename",
+        "playerPlayerKills", "playerPlayerKillsname", "playerKMTraveled", "playerKMTraveledname", "playerWater", "playerWaterkname", "playerWaterPercent",
+        "playerWellness", "playerWellnessname", "playerWellnessPercent", "playerZombieKills", "playerZombieKillsname" };
+
     /// <summary>Calls a method the way the engine does, whatever its access.</summary>
     public static object Call(object target, string method, params object[] args)
     {

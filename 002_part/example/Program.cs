@@ -85,11 +85,9 @@ public static class Program
     static void B5()
     {
         Host.NewScene(true);
-        XUiC_CharacterSheetWindowGroup group = new XUiC_CharacterSheetWindowGroup();
-        XUiC_ActiveBuffList buffs = Host.Child<XUiC_ActiveBuffList>(group, "activeEffects");
-        XUiController characterWindow = new XUiController();
-        XUiC_WindowSelector selector = Host.Child<XUiC_WindowSelector>(characterWindow, "windowSelector");
-        XUi.Instance.WindowGroups["characterwindow"] = characterWindow;
+        XUiC_ActiveBuffList buffs;
+        XUiC_WindowSelector selector;
+        XUiC_CharacterSheetWindowGroup group = Host.CharacterSheet(out buffs, out selector);
         group.Init();
         group.OnOpen();
         Say("B5", "open: buff list setFirstEntry " + buffs.setFirstEntry + ", characterwindow open " + GameManager.Instance.windowManager.IsWindowOpen("characterwindow")
@@ -101,21 +99,13 @@ public static class Program
     static void B6()
     {
         Host.NewScene(false);
-        XUiC_ColorPicker picker = new XUiC_ColorPicker();
-        XUiV_Texture square = new XUiV_Texture { Size = new Vector2i(100, 100) };
-        XUiV_Texture strip = new XUiV_Texture { Size = new Vector2i(10, 100) };
-        XUiV_Sprite cursor = new XUiV_Sprite();
-        XUiV_Sprite final = new XUiV_Sprite();
-        Host.Child<XUiController>(picker, "cpTexture", square);
-        Host.Child<XUiController>(picker, "hueTexture", strip);
-        Host.Child<XUiController>(picker, "cursor", cursor);
-        Host.Child<XUiController>(picker, "finalTexture", final);
+        XUiV_Texture square, strip;
+        XUiV_Sprite cursor, final;
+        XUiC_ColorPicker picker = Host.ColorPicker(out square, out strip, out cursor, out final);
         picker.Init();
         Texture2D s = (Texture2D)square.Texture;
         Texture2D h = (Texture2D)strip.Texture;
         Say("B6", "init drew square " + s.width + "x" + s.height + " (top right " + s.GetPixel(99, 0) + ") and hue strip " + h.width + "x" + h.height + " (row 33 " + h.GetPixel(0, 33) + ")");
-        Screen.Show(() => square.Texture, 0, 0);
-        Screen.Show(() => strip.Texture, 200, 0);
         int changes = 0;
         picker.OnSelectedColorChanged += c => { changes++; Say("B6", "OnSelectedColorChanged " + c); };
 
@@ -138,19 +128,14 @@ public static class Program
         Say("B6", "drag on hue strip at row 33: shown " + final.Color + ", changed " + changes + " times in all");
     }
 
-    static readonly string[] Prot = { "valueProtConcussive", "valueProtPuncture", "valueProtRadiation", "valueProtWaterproof", "valueProtInsulation", "valueProtFireproof" };
-
     static void B7()
     {
         Host.NewScene(true);
-        XUiC_CharacterFrameWindow window = new XUiC_CharacterFrameWindow();
-        XUiController skinwear = Host.Child<XUiController>(window, "playerSkinwear");
-        XUiV_Label level = new XUiV_Label(), name = new XUiV_Label();
-        Host.Child<XUiController>(window, "nameText", level);
-        Host.Child<XUiController>(window, "characterName", name);
-        XUiV_Texture head = new XUiV_Texture { Size = new Vector2i(200, 300) };
-        Host.Child<XUiController>(window, "headImage", head);
-        XUiV_Label[] prot = Prot.Select(id => { XUiV_Label l = new XUiV_Label(); Host.Child<XUiController>(window, id, l); return l; }).ToArray();
+        XUiController skinwear;
+        XUiV_Label level, name;
+        XUiV_Texture head;
+        XUiV_Label[] prot;
+        XUiC_CharacterFrameWindow window = Host.CharacterFrame(out skinwear, out level, out name, out head, out prot);
         window.Init();
         window.OnOpen();
         window.Update(0.02f);
@@ -176,16 +161,11 @@ public static class Program
         Say("B7", "closed: render target gone " + (pivot == null));
     }
 
-    static readonly string[] Stats = { "playerCoreTemp", "playerDeathsname", "playerDeaths", "playerFoodname", "playerFood", "playerFoodnamePercent", "playerFoodPercent",
-        "playerItemsCrafted", "playerItemsCraftedname", "playerLevel", "playerLevelname", "playerLevelPercent", "playerLongestLife", "playerLongestLifename",
-        "playerPlayerKills", "playerPlayerKillsname", "playerKMTraveled", "playerKMTraveledname", "playerWater", "playerWaterkname", "playerWaterPercent",
-        "playerWellness", "playerWellnessname", "playerWellnessPercent", "playerZombieKills", "playerZombieKillsname" };
-
     static void B8()
     {
         Host.NewScene(true);
         XUiC_PlayerStatsWindow window = new XUiC_PlayerStatsWindow { ViewComponent = new XUiView() };
-        foreach (string stat in Stats) window.Bindings.Add(new BindingItem { FieldName = stat });
+        foreach (string stat in Host.Stats) window.Bindings.Add(new BindingItem { FieldName = stat });
         window.Init();
         string before = string.Empty;
         window.GetBindingValue(ref before, new BindingItem { FieldName = "playerFood" });

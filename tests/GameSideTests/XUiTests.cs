@@ -11,11 +11,9 @@ namespace GameSideTests
         public void B5_CharacterSheetOpensCharacterWindowOnEquipment()
         {
             Host.NewScene(true);
-            var group = new XUiC_CharacterSheetWindowGroup();
-            var buffs = Host.Child<XUiC_ActiveBuffList>(group, "buffs");
-            var characterWindow = new XUiController();
-            var selector = Host.Child<XUiC_WindowSelector>(characterWindow, "selector");
-            XUi.Instance.WindowGroups["characterwindow"] = characterWindow;
+            XUiC_ActiveBuffList buffs;
+            XUiC_WindowSelector selector;
+            var group = Host.CharacterSheet(out buffs, out selector);
             group.Init();
             group.OnOpen();
             Assert.True(buffs.setFirstEntry);
@@ -32,20 +30,12 @@ namespace GameSideTests
         public void B6_ColorPickerSetsAndSamplesHueSaturationValue()
         {
             Host.NewScene(false);
-            var picker = new XUiC_ColorPicker();
-            var square = new XUiV_Texture { Size = new Vector2i(100, 100) };
-            var strip = new XUiV_Texture { Size = new Vector2i(10, 100) };
-            var cursor = new XUiV_Sprite();
-            var final = new XUiV_Sprite();
-            Host.Child<XUiController>(picker, "cpTexture", square);
-            Host.Child<XUiController>(picker, "hueTexture", strip);
-            Host.Child<XUiController>(picker, "cursor", cursor);
-            Host.Child<XUiController>(picker, "finalTexture", final);
+            XUiV_Texture square, strip;
+            XUiV_Sprite cursor, final;
+            var picker = Host.ColorPicker(out square, out strip, out cursor, out final);
             picker.Init();
             Assert.Equal(0.99f, ((Texture2D)square.Texture).GetPixel(99, 0).r, 3);
             Assert.Equal(1f, ((Texture2D)strip.Texture).GetPixel(5, 33).g, 3);
-            Screen.Show(() => square.Texture, 0, 0);
-            Screen.Show(() => strip.Texture, 200, 0);
             var changes = new System.Collections.Generic.List<Color>();
             picker.OnSelectedColorChanged += changes.Add;
 
@@ -74,21 +64,15 @@ namespace GameSideTests
             Assert.Equal(final.Color.ToString(), changes.Last().ToString());
         }
 
-        static readonly string[] Prot = { "valueProtConcussive", "valueProtPuncture", "valueProtRadiation", "valueProtWaterproof", "valueProtInsulation", "valueProtFireproof" };
-
         [Fact]
         public void B7_CharacterFrameShowsPlayerPreviewAndEquips()
         {
             Host.NewScene(true);
-            var window = new XUiC_CharacterFrameWindow();
-            var skinwear = Host.Child<XUiController>(window, "playerSkinwear");
-            var level = new XUiV_Label();
-            var name = new XUiV_Label();
-            Host.Child<XUiController>(window, "nameText", level);
-            Host.Child<XUiController>(window, "characterName", name);
-            var head = new XUiV_Texture { Size = new Vector2i(200, 300) };
-            Host.Child<XUiController>(window, "headImage", head);
-            var prot = Prot.Select(id => { var l = new XUiV_Label(); Host.Child<XUiController>(window, id, l); return l; }).ToArray();
+            XUiController skinwear;
+            XUiV_Label level, name;
+            XUiV_Texture head;
+            XUiV_Label[] prot;
+            var window = Host.CharacterFrame(out skinwear, out level, out name, out head, out prot);
             window.Init();
             window.OnOpen();
             window.Update(0.02f);
@@ -123,11 +107,6 @@ namespace GameSideTests
             Assert.True(pivot == null);
         }
 
-        static readonly string[] Stats = { "playerCoreTemp", "playerDeathsname", "playerDeaths", "playerFoodname", "playerFood", "playerFoodnamePercent", "playerFoodPercent",
-            "playerItemsCrafted", "playerItemsCraftedname", "playerLevel", "playerLevelname", "playerLevelPercent", "playerLongestLife", "playerLongestLifename",
-            "playerPlayerKills", "playerPlayerKillsname", "playerKMTraveled", "playerKMTraveledname", "playerWater", "playerWaterkname", "playerWaterPercent",
-            "playerWellness", "playerWellnessname", "playerWellnessPercent", "playerZombieKills", "playerZombieKillsname" };
-
         static string Value(XUiController window, string field)
         {
             string v = "unset";
@@ -141,7 +120,7 @@ namespace GameSideTests
             var window = new XUiC_PlayerStatsWindow { ViewComponent = new XUiView() };
             window.Init();
             window.OnOpen();
-            var values = Stats.Select(f => Value(window, f)).ToArray();
+            var values = Host.Stats.Select(f => Value(window, f)).ToArray();
             Assert.Equal(new[] { "70.5", "统计:Deaths", "2", "统计:Food", "12.50", "统计:FoodPercent", "0.5", "40", "统计:ItemsCrafted", "7", "统计:Level", "0.25",
                 "90", "统计:LongestLife", "1", "统计:PlayerKills", "8.5", "统计:KMTraveled", "33.33", "统计:Water", "0.75", "95", "统计:Wellness", "0.95", "123",
                 "统计:ZombieKills" }, values);
