@@ -11,6 +11,11 @@ namespace 七日杀工具集.Stack
     public static class StackAction
     {
         /// <summary>
+        /// 物品或方块下的叠加数属性
+        /// </summary>
+        private const string StackPath = "property[@name='Stacknumber']";
+
+        /// <summary>
         /// 加载所有物品和方块
         /// </summary>
         public static List<StackItem> LoadStackItems()
@@ -51,7 +56,7 @@ namespace 七日杀工具集.Stack
             doc.Load(FileName);
             foreach (XmlElement XEle in doc.SelectNodes(NodePath(type)))
             {
-                XmlElement XStack = XEle.SelectSingleNode("property[@name='Stacknumber']") as XmlElement;
+                XmlElement XStack = XEle.SelectSingleNode(StackPath) as XmlElement;
                 if (XStack != null)
                 {
                     result[XEle.GetAttribute("name")] = XStack.GetAttribute("value");
@@ -102,7 +107,7 @@ namespace 七日杀工具集.Stack
                 string name = "";
                 names.TryGetValue(item.IDName, out name);
                 item.Name = name ?? "";
-                XmlElement XStack = XEle.SelectSingleNode("property[@name='Stacknumber']") as XmlElement;
+                XmlElement XStack = XEle.SelectSingleNode(StackPath) as XmlElement;
                 item.StackNum = XStack == null ? "0" : XStack.GetAttribute("value");
                 item.Stacktype = type;
                 list.Add(item);
@@ -129,7 +134,7 @@ namespace 七日杀工具集.Stack
                 {
                     continue;
                 }
-                XmlElement XStack = XEle.SelectSingleNode("property[@name='Stacknumber']") as XmlElement;
+                XmlElement XStack = XEle.SelectSingleNode(StackPath) as XmlElement;
                 if (XStack == null)
                 {
                     XStack = doc.CreateElement("property");
