@@ -29,10 +29,10 @@ namespace 七日杀工具集.Local
             sb.Append(Changes).Append(",");
 
             // A language field is wrapped in double quotes only when it contains a comma, so that
-            // the comma is not read as a column break.
+            // the comma is not read as a column break; a quote inside it is then doubled.
             if (Regex.Matches(English, ",").Count > 0)
             {
-                sb.Append("\"").Append(English).Append("\",");
+                sb.Append("\"").Append(English.Replace("\"", "\"\"")).Append("\",");
             }
             else
             {
@@ -41,7 +41,7 @@ namespace 七日杀工具集.Local
 
             if (Regex.Matches(French, ",").Count > 0)
             {
-                sb.Append("\"").Append(French).Append("\",");
+                sb.Append("\"").Append(French.Replace("\"", "\"\"")).Append("\",");
             }
             else
             {
@@ -50,7 +50,7 @@ namespace 七日杀工具集.Local
 
             if (Regex.Matches(German, ",").Count > 0)
             {
-                sb.Append("\"").Append(German).Append("\",");
+                sb.Append("\"").Append(German.Replace("\"", "\"\"")).Append("\",");
             }
             else
             {
@@ -59,7 +59,7 @@ namespace 七日杀工具集.Local
 
             if (Regex.Matches(Klingon, ",").Count > 0)
             {
-                sb.Append("\"").Append(Klingon).Append("\",");
+                sb.Append("\"").Append(Klingon.Replace("\"", "\"\"")).Append("\",");
             }
             else
             {
@@ -69,7 +69,7 @@ namespace 七日杀工具集.Local
             // Spanish is the last column, so no comma follows it.
             if (Regex.Matches(Spanish, ",").Count > 0)
             {
-                sb.Append("\"").Append(Spanish).Append("\"");
+                sb.Append("\"").Append(Spanish.Replace("\"", "\"\"")).Append("\"");
             }
             else
             {
