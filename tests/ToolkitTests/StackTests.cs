@@ -75,11 +75,17 @@ namespace ToolkitTests
                 Ui.Control<NumericUpDown>(form, "numEDStack").Value = 999;
                 Select(form, "drinkJarBoiledWater");
                 Ui.Control<NumericUpDown>(form, "numEDStack").Value = 64;
+                File.Move(u.Config("blocks.xml"), u.Config("blocks.bak"));
+                Ui.Click(form, "buttSave_Click");
+                Assert.Equal(4, Rows(form).Length);
+                File.Move(u.Config("blocks.bak"), u.Config("blocks.xml"));
                 Ui.Click(form, "buttSave_Click");
                 Assert.Empty(Rows(form));
                 Assert.True(Ui.Control<Button>(form, "buttLoad").Enabled);
             });
-            Assert.Equal("保存成功！", Assert.Single(ui.Messages));
+            Assert.Equal(2, ui.Messages.Count);
+            Assert.StartsWith("保存失败！因为：\n", ui.Messages[0]);
+            Assert.Equal("保存成功！", ui.Messages[1]);
             Assert.Equal("999", Stack(ui.Config("blocks.xml"), "stone"));
             Assert.Equal("1", Stack(ui.Config("items.xml"), "meleeClub"));
             Assert.Equal("64", Stack(ui.Config("items.xml"), "drinkJarBoiledWater"));

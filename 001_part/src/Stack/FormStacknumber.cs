@@ -280,9 +280,11 @@ namespace 七日杀工具集.Stack
                     else
                     {
                         MessageBox.Show("保存失败！因为：\n" + msg);
+                        // The data and edits are kept, so the save can be tried again.
+                        return;
                     }
-                    // The lists are emptied after every save attempt, successful or not. The list
-                    // shows nothing until data is loaded again.
+                    // The lists are emptied after a successful save. The list shows nothing until
+                    // data is loaded again.
                     ClearMessage();
                     lvList.VirtualListSize = 0;
                     StackItems.Clear();
@@ -448,6 +450,8 @@ namespace 七日杀工具集.Stack
                             }
                         }
 
+                        // The list is filtered and drawn again so that it shows the copied numbers.
+                        this.ShowData();
                         // Values are changed in memory only and reach the file only through the
                         // save button.
                         MessageBox.Show("替换完成！请手动保存！");
@@ -509,6 +513,7 @@ namespace 七日杀工具集.Stack
                         }
                     }
 
+                    this.ShowData();
                     MessageBox.Show("替换完成！请手动保存！");
                 }
             #endregion
