@@ -84,7 +84,11 @@ namespace 七日杀工具集
 
         private void buttFormLocal_Click(object sender, EventArgs e)
         {
-            new FormLocal().ShowDialog();
+            // A form shown with ShowDialog is not disposed on close, so it is disposed here.
+            using (FormLocal form = new FormLocal())
+            {
+                form.ShowDialog();
+            }
         }
 
         private void buttEnTCh_Click(object sender, EventArgs e)
@@ -173,7 +177,11 @@ namespace 七日杀工具集
 
         private void buttStacknumber_Click(object sender, EventArgs e)
         {
-            new FormStacknumber().ShowDialog();
+            // A form shown with ShowDialog is not disposed on close, so it is disposed here.
+            using (FormStacknumber form = new FormStacknumber())
+            {
+                form.ShowDialog();
+            }
         }
     }
 }

@@ -148,6 +148,7 @@ namespace ToolkitTests
                 File.WriteAllText(old, "Key,Source,Context,Changes,English,French,German\n"
                     + "meleeClub,items,Item,New,木棍,,\n"
                     + "stone,blocks,Block,New,Stone old,,\n"
+                    + "meleeClub,items,Item,New,木棒,,\n"
                     + "woodFrame,blocks,Block,New,\"木框, 旧\",,\n", new UTF8Encoding(false));
                 var form = Loaded(u);
                 Select(form, "meleeClub");

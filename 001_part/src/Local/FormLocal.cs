@@ -361,21 +361,22 @@ namespace 七日杀工具集.Local
                     }
                 }
 
-                //创建文件
-                var fileStream = new System.IO.FileStream(filePath, System.IO.FileMode.Create);
+                //创建文件，写入出错时也会关闭
+                using (var fileStream = new System.IO.FileStream(filePath, System.IO.FileMode.Create))
                 // 设置文件格式为 UTF8无BOM
-                var streamWriter = new System.IO.StreamWriter(fileStream, new UTF8Encoding(false));
-
-                //写入表头
-                streamWriter.WriteLine(StrItem.GetHeader());
-                //开始写入所有条目
-                for (int i = 0; i < StrItems.Count; i++)
+                using (var streamWriter = new System.IO.StreamWriter(fileStream, new UTF8Encoding(false)))
                 {
-                    streamWriter.WriteLine(StrItems[i].ToStr());
+                    //写入表头
+                    streamWriter.WriteLine(StrItem.GetHeader());
+                    //开始写入所有条目
+                    for (int i = 0; i < StrItems.Count; i++)
+                    {
+                        streamWriter.WriteLine(StrItems[i].ToStr());
+                    }
+                    //关闭资源
+                    streamWriter.Close();
+                    fileStream.Close();
                 }
-                //关闭资源
-                streamWriter.Close();
-                fileStream.Close();
                 //清空条目的缓存数据
                 filePath = "";
                 ClearMessage();
@@ -414,6 +415,7 @@ namespace 七日杀工具集.Local
                     if(item.Key==form.TheAddItem.Key)
                     {
                         MessageBox.Show("检测到名称(Key)相同，请重新输入！");
+                        form.Dispose();
                         return;
                     }
                 }
@@ -435,6 +437,8 @@ namespace 七日杀工具集.Local
                 //调用列表框选择改变事件来附加编辑框上的内容
                 lvItems_Click(null,null);
             }
+            // A form shown with ShowDialog is not disposed on close, so it is disposed here.
+            form.Dispose();
         }
 
         /// <summary>
@@ -801,9 +805,8 @@ namespace 七日杀工具集.Local
 
                     while (reader.ReadRow(row))
                     {
-                        // Dictionary.Add throws on a repeated key and leaves the cache partly
-                        // filled.
-                        StrItemsA147.Add(row[0], row[4]);
+                        // A repeated key takes the text of its last row.
+                        StrItemsA147[row[0]] = row[4];
                     }
                 }
                 // The count includes the header row.
@@ -825,6 +828,13 @@ namespace 七日杀工具集.Local
             ///
             int count = 0;
             string str = "";
+            //先写回编辑框中的修改，再清空编辑框，以免下次点击时旧文本覆盖替换结果
+            int index = -1;
+            if (ItemHaveChange(out index))
+            {
+                WriteToLists(index);
+            }
+            ClearMessage();
             foreach (StrItem item in StrItems)
             {
                 // Only keys present in both files are considered. Old text without Chinese is
@@ -889,7 +899,7 @@ namespace 七日杀工具集.Local
 
                     while (reader.ReadRow(row))
                     {
-                        StrItemsA15.Add(row[0], row[4]);
+                        StrItemsA15[row[0]] = row[4];
                     }
                 }
                 // The count includes the header row.
@@ -911,6 +921,13 @@ namespace 七日杀工具集.Local
             ///
             int count = 0;
             string str="";
+            //先写回编辑框中的修改，再清空编辑框，以免下次点击时旧文本覆盖替换结果
+            int index = -1;
+            if (ItemHaveChange(out index))
+            {
+                WriteToLists(index);
+            }
+            ClearMessage();
             foreach (StrItem item in StrItems)
             {
                 // Same rules as the A14.7 replacement: shared keys only, Chinese source only,
