@@ -210,7 +210,7 @@ public static class Program
             EnumGamePrefs.OptionsHudOpacity) + ", particle limiter " + WaterSplashCubes.particleLimiter);
 
         EnumGamePrefs[] shown = { EnumGamePrefs.OptionsViewDistance, EnumGamePrefs.OptionsFieldOfView, EnumGamePrefs.OptionsLODDistance, EnumGamePrefs.OptionsGamma,
-            EnumGamePrefs.OptionsBackgroundGlobalOpacity, EnumGamePrefs.OptionsGraphicsQuality, EnumGamePrefs.OptionsVsync };
+            EnumGamePrefs.OptionsBackgroundGlobalOpacity, EnumGamePrefs.OptionsHudOpacity, EnumGamePrefs.OptionsGraphicsQuality, EnumGamePrefs.OptionsVsync };
         Host.Find<UIPopupList>(307745).value = Host.Find<UIPopupList>(307745).items[2];
         Host.Click(305770);
         Say("B9", "Apply saved: " + Host.Prefs(GamePrefs.Instance.Saved, shown) + "; vSyncCount " + QualitySettings.vSyncCount + ", XUi background opacity "

@@ -302,6 +302,9 @@ public class NGuiWdwOptionsGraphics : MonoBehaviour, INGuiButtonOnClick
 		waterParticleLimit = GamePrefs.GetFloat(EnumGamePrefs.OptionsWaterParticleLimiter);
 		waterParticleSlider.value = waterParticleLimit;
 		waterParticleValueLabel.text = string.Format(A.QD.PP(187424), (int)(waterParticleSlider.value * 100f));
+		hudOpacity = GamePrefs.GetFloat(EnumGamePrefs.OptionsHudOpacity);
+		hudOpacitySlider.value = hudOpacity;
+		hudOpacityValueLabel.text = string.Format(A.QD.PP(187424), (int)(hudOpacity * 100f));
 
 		// A saved width and height take priority. Without both, the first listed screen mode that
 		// meets the minimum size is chosen. If none qualifies, the value stays null.

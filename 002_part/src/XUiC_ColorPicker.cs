@@ -119,6 +119,7 @@ public class XUiC_ColorPicker : XUiController
 		// render target, and sampling earlier would miss the finished frame.
 		yield return new WaitForEndOfFrame();
 		Color color = this.readPixelColor(texture);
+		Object.Destroy(texture);
 		HSVUtil hsv = HSVUtil.ConvertRgbToHsv(color);
 		this.saturation = (float)hsv.S;
 		this.value = (float)hsv.V;
@@ -141,6 +142,7 @@ public class XUiC_ColorPicker : XUiController
 		Texture2D texture = new Texture2D(1, 1, TextureFormat.ARGB32, false);
 		yield return new WaitForEndOfFrame();
 		Color color = this.readPixelColor(texture);
+		Object.Destroy(texture);
 		// Only hue is taken from the strip because every strip pixel is drawn at full saturation
 		// and value.
 		this.hue = (float)HSVUtil.ConvertRgbToHsv(color).H;
@@ -176,6 +178,11 @@ public class XUiC_ColorPicker : XUiController
 			}
 		}
 		texture.Apply();
+		// The square drawn before is destroyed, or each redraw would leave its texture behind.
+		if (this.cpTexture.Texture != null)
+		{
+			Object.Destroy(this.cpTexture.Texture);
+		}
 		this.cpTexture.Texture = texture;
 	}
 

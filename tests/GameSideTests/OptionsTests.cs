@@ -95,6 +95,7 @@ namespace GameSideTests
                 Host.Click(305759);
                 var saved = GamePrefs.Instance.Saved;
                 Assert.Equal(0.7f, saved[EnumGamePrefs.OptionsGamma]);
+                Assert.Equal(1f, saved[EnumGamePrefs.OptionsHudOpacity]);
                 Assert.Equal(2, saved[EnumGamePrefs.OptionsMotionBlur]);
                 Assert.Equal(false, saved[EnumGamePrefs.OptionsShowCrosshair]);
                 Assert.Equal(0.6f, XUi.Instance.ForegroundGlobalOpacity, 4);

@@ -45,6 +45,7 @@ namespace GameSideTests
             Assert.Equal(75.0, cursor.UiTransform.localPosition.x, 3);
             Assert.Equal(0.8f, final.Color.b, 3);
             Assert.NotSame(before, square.Texture);
+            Assert.True(before == null);
 
             Input.mousePosition = new Vector3(49f, 19f, 0f);
             picker.GetChildById("cpTexture").Pressed();
