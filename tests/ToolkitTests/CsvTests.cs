@@ -10,7 +10,7 @@ namespace ToolkitTests
         [Fact]
         public void QuotedFieldsKeepCommasAndDoubledQuotesAndStrItemRoundTrips()
         {
-            var item = new StrItem { Key = "k", Source = "s", Context = "", Changes = "", English = "He said \"One, two\"", French = "Un \"deux\"",
+            var item = new StrItem { Key = "k", Source = "s", Context = "", Changes = "", English = "He said \"One, two\"", French = "\"Un\" deux",
                 German = "", Klingon = "", Spanish = "uno, dos" };
             string file = Path.GetTempFileName();
             File.WriteAllText(file, "a,\"b, c\",\"say \"\"hi\"\"\",\n" + item.ToStr() + "\n", new UTF8Encoding(false));
@@ -20,7 +20,7 @@ namespace ToolkitTests
                 Assert.True(reader.ReadRow(row));
                 Assert.Equal(new[] { "a", "b, c", "say \"hi\"", "" }, row);
                 Assert.True(reader.ReadRow(row));
-                Assert.Equal(new[] { "k", "s", "", "", "He said \"One, two\"", "Un \"deux\"", "", "", "uno, dos" }, row);
+                Assert.Equal(new[] { "k", "s", "", "", "He said \"One, two\"", "\"Un\" deux", "", "", "uno, dos" }, row);
                 Assert.False(reader.ReadRow(row));
             }
         }

@@ -28,9 +28,9 @@ namespace 七日杀工具集.Local
             sb.Append(Context).Append(",");
             sb.Append(Changes).Append(",");
 
-            // A language field is wrapped in double quotes only when it contains a comma, so that
-            // the comma is not read as a column break; a quote inside it is then doubled.
-            if (Regex.Matches(English, ",").Count > 0)
+            // A language field is wrapped in double quotes only when it contains a comma or a
+            // quote, so that the comma is not read as a column break; a quote inside is doubled.
+            if (Regex.Matches(English, "[,\"]").Count > 0)
             {
                 sb.Append("\"").Append(English.Replace("\"", "\"\"")).Append("\",");
             }
@@ -39,7 +39,7 @@ namespace 七日杀工具集.Local
                 sb.Append(English).Append(",");
             }
 
-            if (Regex.Matches(French, ",").Count > 0)
+            if (Regex.Matches(French, "[,\"]").Count > 0)
             {
                 sb.Append("\"").Append(French.Replace("\"", "\"\"")).Append("\",");
             }
@@ -48,7 +48,7 @@ namespace 七日杀工具集.Local
                 sb.Append(French).Append(",");
             }
 
-            if (Regex.Matches(German, ",").Count > 0)
+            if (Regex.Matches(German, "[,\"]").Count > 0)
             {
                 sb.Append("\"").Append(German.Replace("\"", "\"\"")).Append("\",");
             }
@@ -57,7 +57,7 @@ namespace 七日杀工具集.Local
                 sb.Append(German).Append(",");
             }
 
-            if (Regex.Matches(Klingon, ",").Count > 0)
+            if (Regex.Matches(Klingon, "[,\"]").Count > 0)
             {
                 sb.Append("\"").Append(Klingon.Replace("\"", "\"\"")).Append("\",");
             }
@@ -67,7 +67,7 @@ namespace 七日杀工具集.Local
             }
 
             // Spanish is the last column, so no comma follows it.
-            if (Regex.Matches(Spanish, ",").Count > 0)
+            if (Regex.Matches(Spanish, "[,\"]").Count > 0)
             {
                 sb.Append("\"").Append(Spanish.Replace("\"", "\"\"")).Append("\"");
             }
