@@ -525,7 +525,7 @@ public class NGuiWdwOptionsGraphics : MonoBehaviour, INGuiButtonOnClick
 	{
 		// The resolution step runs only when a value is set. If the text has no 'x' or has
 		// non-numeric parts, Split and int.Parse throw before any other setting is saved.
-		if (!A.ZL.PP<char>(resolutionList.value))
+		if (!string.IsNullOrEmpty(resolutionList.value))
 		{
 			string[] parts = resolutionList.value.Split(new char[] { 'x' });
 			int width = int.Parse(parts[0].Trim());
