@@ -5,7 +5,7 @@ public class XUiC_ColorPicker : XUiController
 {
 	private XUiV_Texture cpTexture;
 
-	private XUiV_Texture sTexture;
+	private XUiV_Texture hueTexture;
 
 	private float saturation;
 
@@ -39,7 +39,7 @@ public class XUiC_ColorPicker : XUiController
 			this.value = (float)hsv.V;
 
 			// The square is redrawn because its gradient depends on hue.
-			drawSelableColors();
+			drawSelectableColors();
 
 			float Xcoord = saturation * this.cpTexture.Size.x;
 			float Ycoord = this.value * this.cpTexture.Size.y;
@@ -58,37 +58,37 @@ public class XUiC_ColorPicker : XUiController
 	public override void Init()
 	{
 		base.Init();
-		XUiController childById = GetChildById("cpTexture");
-		XUiController childById2 = GetChildById("hueTexture");
-		XUiController childById3 = GetChildById("cursor");
-		if (childById != null && childById.ViewComponent is XUiV_Texture)
+		XUiController cpTextureChild = GetChildById("cpTexture");
+		XUiController hueTextureChild = GetChildById("hueTexture");
+		XUiController cursorChild = GetChildById("cursor");
+		if (cpTextureChild != null && cpTextureChild.ViewComponent is XUiV_Texture)
 		{
-			cpTexture = childById.ViewComponent as XUiV_Texture;
-			childById.OnPress += ChangeColors;
-			childById.OnDrag += ChangeColorsBD;
+			cpTexture = cpTextureChild.ViewComponent as XUiV_Texture;
+			cpTextureChild.OnPress += OnSquarePress;
+			cpTextureChild.OnDrag += OnSquareDrag;
 		}
-		if (childById2 != null && childById2.ViewComponent is XUiV_Texture)
+		if (hueTextureChild != null && hueTextureChild.ViewComponent is XUiV_Texture)
 		{
-			sTexture = childById2.ViewComponent as XUiV_Texture;
-			childById2.OnPress += M_ClickControllerOnOnPress;
-			childById2.OnDrag += M_ClickControllerOnOnDrag;
+			hueTexture = hueTextureChild.ViewComponent as XUiV_Texture;
+			hueTextureChild.OnPress += OnHuePress;
+			hueTextureChild.OnDrag += OnHueDrag;
 		}
-		XUiController childById4 = GetChildById("finalTexture");
-		if (childById4 != null)
+		XUiController finalTextureChild = GetChildById("finalTexture");
+		if (finalTextureChild != null)
 		{
-			if (childById4.ViewComponent is XUiV_Sprite)
+			if (finalTextureChild.ViewComponent is XUiV_Sprite)
 			{
-				finalTexture = childById4.ViewComponent as XUiV_Sprite;
+				finalTexture = finalTextureChild.ViewComponent as XUiV_Sprite;
 			}
 		}
-		if (childById3 != null && childById3.ViewComponent is XUiV_Sprite)
+		if (cursorChild != null && cursorChild.ViewComponent is XUiV_Sprite)
 		{
-			cursor = childById3.ViewComponent as XUiV_Sprite;
+			cursor = cursorChild.ViewComponent as XUiV_Sprite;
 		}
 		// The hue strip must be drawn once at start; the square follows because it depends on the
 		// current hue.
-		drawXScurse();
-		drawSelableColors();
+		drawHueStrip();
+		drawSelectableColors();
 	}
 
 
@@ -146,7 +146,7 @@ public class XUiC_ColorPicker : XUiController
 		// Only hue is taken from the strip because every strip pixel is drawn at full saturation
 		// and value.
 		this.hue = (float)HSVUtil.ConvertRgbToHsv(color).H;
-		this.drawSelableColors();
+		this.drawSelectableColors();
 
 		this.updateSelectedColor = true;
 		yield break;
@@ -161,20 +161,20 @@ public class XUiC_ColorPicker : XUiController
 		return texture.GetPixel(0, 0);
 	}
 
-	private void drawSelableColors()
+	private void drawSelectableColors()
 	{
 		Texture2D texture = new Texture2D(this.cpTexture.Size.x, this.cpTexture.Size.y);
 		for (int i = 0; i < this.cpTexture.Size.y; i++)
 		{
 			// Rows run bottom to top with value falling as i grows, reaching 0 on the last row;
 			// e.g. height 100 gives row 0 value 0.99.
-			float value = 1f - (float)(i + 1) / (float)this.cpTexture.Size.y;
+			float value = 1f - (i + 1) / (float)this.cpTexture.Size.y;
 			for (int j = 0; j < this.cpTexture.Size.x; j++)
 			{
 				// Columns start at 1/width rather than 0, so the rightmost column is full
 				// saturation and none is zero; width 100 gives 0.01 to 1.0.
-				float saturation = (float)(j + 1) / (float)this.cpTexture.Size.x;
-				texture.SetPixel(j, i, HSVUtil.ConvertHsvToRgb((double)hue, (double)saturation, (double)value, 1f));
+				float saturation = (j + 1) / (float)this.cpTexture.Size.x;
+				texture.SetPixel(j, i, HSVUtil.ConvertHsvToRgb(hue, saturation, value, 1f));
 			}
 		}
 		texture.Apply();
@@ -186,40 +186,40 @@ public class XUiC_ColorPicker : XUiController
 		this.cpTexture.Texture = texture;
 	}
 
-	private void drawXScurse()
+	private void drawHueStrip()
 	{
-		Texture2D texture = new Texture2D(this.sTexture.Size.x, this.sTexture.Size.y);
-		for (int i = 0; i < this.sTexture.Size.y; i++)
+		Texture2D texture = new Texture2D(this.hueTexture.Size.x, this.hueTexture.Size.y);
+		for (int i = 0; i < this.hueTexture.Size.y; i++)
 		{
 			// Divides by height minus 1 so the top row reaches exactly 360 degrees; a strip one
 			// pixel high divides by zero.
-			float num = (float)i / ((float)this.sTexture.Size.y - 1f);
-			for (int j = 0; j < this.sTexture.Size.x; j++)
+			float hueFraction = i / (this.hueTexture.Size.y - 1f);
+			for (int j = 0; j < this.hueTexture.Size.x; j++)
 			{
-				texture.SetPixel(j, i, HSVUtil.ConvertHsvToRgb((double)(num * 360f), 1.0, 1.0, 1f));
+				texture.SetPixel(j, i, HSVUtil.ConvertHsvToRgb(hueFraction * 360f, 1.0, 1.0, 1f));
 			}
 		}
 		texture.Apply();
-		this.sTexture.Texture = texture;
+		this.hueTexture.Texture = texture;
 	}
 
-	private void ChangeColorsBD(XUiController _sender, OnDragEventArgs _dragEvent)
+	private void OnSquareDrag(XUiController _sender, OnDragEventArgs _dragEvent)
 	{
-		Coroutine coroutine = GameManager.Instance.StartCoroutine(this.CatchVisualColor());
+		GameManager.Instance.StartCoroutine(this.CatchVisualColor());
 	}
 
-	private void ChangeColors(XUiController _sender, OnPressEventArgs _dragEvent)
+	private void OnSquarePress(XUiController _sender, OnPressEventArgs _pressEvent)
 	{
-		Coroutine coroutine = GameManager.Instance.StartCoroutine(this.CatchVisualColor());
+		GameManager.Instance.StartCoroutine(this.CatchVisualColor());
 	}
 
-	private void M_ClickControllerOnOnDrag(XUiController _sender, OnDragEventArgs _dragEvent)
+	private void OnHueDrag(XUiController _sender, OnDragEventArgs _dragEvent)
 	{
-		Coroutine coroutine = GameManager.Instance.StartCoroutine(this.CatchHueColor());
+		GameManager.Instance.StartCoroutine(this.CatchHueColor());
 	}
 
-	private void M_ClickControllerOnOnPress(XUiController _sender, OnPressEventArgs _dragEvent)
+	private void OnHuePress(XUiController _sender, OnPressEventArgs _pressEvent)
 	{
-		Coroutine coroutine = GameManager.Instance.StartCoroutine(this.CatchHueColor());
+		GameManager.Instance.StartCoroutine(this.CatchHueColor());
 	}
 }
