@@ -108,7 +108,7 @@ public class NGuiWdwOptionsGraphics : MonoBehaviour, INGuiButtonOnClick
 
 	protected void Awake()
 	{
-		windowManager = (GUIWindowManager)UnityEngine.Object.FindObjectOfType(typeof(GUIWindowManager));
+		windowManager = UnityEngine.Object.FindObjectOfType<GUIWindowManager>();
 		Transform window = NGUIWindowManager.Instance.GetWindow(EnumNGUIWindow.OptionsGraphics);
 
 		btnOk = window.Find(A.QD.PP(305759)).transform;
@@ -282,7 +282,7 @@ public class NGuiWdwOptionsGraphics : MonoBehaviour, INGuiButtonOnClick
 		// The slider position is normalised linearly between the camera field of view limits.
 		// OnSliderFOVChange inverts it with truncation, so a round trip can come out one degree
 		// lower.
-		fovSlider.value = ((float)fieldOfView - (float)Constants.cMinCameraFieldOfView) / (Constants.cMaxCameraFieldOfView - Constants.cMinCameraFieldOfView);
+		fovSlider.value = (fieldOfView - (float)Constants.cMinCameraFieldOfView) / (Constants.cMaxCameraFieldOfView - Constants.cMinCameraFieldOfView);
 		lodDistance = GamePrefs.GetFloat(EnumGamePrefs.OptionsLODDistance);
 		lodDistanceSlider.value = lodDistance;
 		lodDistanceValueLabel.text = string.Format(A.QD.PP(187424), (int)(lodDistanceSlider.value * 100f));
@@ -376,8 +376,7 @@ public class NGuiWdwOptionsGraphics : MonoBehaviour, INGuiButtonOnClick
 		// preset-controlled value switches the stored preset to that entry before the edit takes
 		// effect.
 		GamePrefs.Set(EnumGamePrefs.OptionsGraphicsQuality, 4);
-		float value = UIProgressBar.current.value;
-		OnSliderViewDistanceChange(value);
+		OnSliderViewDistanceChange(UIProgressBar.current.value);
 	}
 
 	public void OnCustomValueChanged()
@@ -387,46 +386,39 @@ public class NGuiWdwOptionsGraphics : MonoBehaviour, INGuiButtonOnClick
 
 	public void OnGlobalOpacityBackgroundChanged()
 	{
-		float value = UIProgressBar.current.value;
-		OnGlobalOpacityBackgroundChange(value);
+		OnGlobalOpacityBackgroundChange(UIProgressBar.current.value);
 	}
 
 	public void OnGammaChanged()
 	{
-		float value = UIProgressBar.current.value;
-		OnGammaChange(value);
+		OnGammaChange(UIProgressBar.current.value);
 	}
 
 	public void OnWaterParticleLimiterChanged()
 	{
-		float value = UIProgressBar.current.value;
-		OnWaterParticleLimiterChange(value);
+		OnWaterParticleLimiterChange(UIProgressBar.current.value);
 	}
 
 	public void OnGlobalOpacityForegroundChanged()
 	{
-		float value = UIProgressBar.current.value;
-		OnGlobalOpacityForegroundChange(value);
+		OnGlobalOpacityForegroundChange(UIProgressBar.current.value);
 	}
 
 	public void OnLODDistValueChanged()
 	{
 		GamePrefs.Set(EnumGamePrefs.OptionsGraphicsQuality, 4);
-		float value = UIProgressBar.current.value;
-		OnSliderLODDistChange(value);
+		OnSliderLODDistChange(UIProgressBar.current.value);
 	}
 
 	public void OnHudOpacityValueChanged()
 	{
-		float value = UIProgressBar.current.value;
-		OnSliderHudOpacityChange(value);
+		OnSliderHudOpacityChange(UIProgressBar.current.value);
 	}
 
 	public void OnFOVValueChanged()
 	{
 		GamePrefs.Set(EnumGamePrefs.OptionsGraphicsQuality, 4);
-		float value = UIProgressBar.current.value;
-		OnSliderFOVChange(value);
+		OnSliderFOVChange(UIProgressBar.current.value);
 	}
 
 	protected void OnSliderViewDistanceChange(float _v)
@@ -494,7 +486,7 @@ public class NGuiWdwOptionsGraphics : MonoBehaviour, INGuiButtonOnClick
 		// The cast truncates instead of rounding, so any slider position below 1 never reaches
 		// cMaxCameraFieldOfView. The result always stays within the two limits as long as _v is
 		// between 0 and 1.
-		fieldOfView = Constants.cMinCameraFieldOfView + (int)(_v * ((float)Constants.cMaxCameraFieldOfView - (float)Constants.cMinCameraFieldOfView));
+		fieldOfView = Constants.cMinCameraFieldOfView + (int)(_v * (Constants.cMaxCameraFieldOfView - Constants.cMinCameraFieldOfView));
 		fovValueLabel.text = string.Empty + fieldOfView;
 	}
 

@@ -15,7 +15,7 @@ public class UIOptionsGraphicsHoverInfo : MonoBehaviour {
 	/// A trigger collider still gets pointer events without blocking other colliders.
 	/// </summary>
 	protected void Awake() {
-        (GetComponent<BoxCollider>()).isTrigger = true;
+        GetComponent<BoxCollider>().isTrigger = true;
 	}
 
     protected void OnDisable() {
