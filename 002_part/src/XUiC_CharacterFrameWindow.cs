@@ -16,7 +16,7 @@ public class XUiC_CharacterFrameWindow : XUiController
 	public override void Init()
 	{
 		base.Init();
-		this.playerSkinwear = (base.GetChildById("playerSkinwear") as XUiController);
+		this.playerSkinwear = base.GetChildById("playerSkinwear");
 		this.playerSkinwear.OnPress += this.PlayerSkinwear_OnPress;
 		this.playerSkinwear.OnHover += this.PlayerSkinwear_OnHover;
 		this.levelLabel = (base.GetChildById("nameText").ViewComponent as XUiV_Label);
@@ -172,44 +172,44 @@ public class XUiC_CharacterFrameWindow : XUiController
 		obj.OnCharacterUpdated -= this.umaData_OnCharacterUpdated;
 	}
 
-	private void GenerateSimpleAvatar(UMAData sourceURAD)
+	private void GenerateSimpleAvatar(UMAData sourceUmaData)
 	{
 		this.skinCopy = new GameObject();
-		UMADynamicAvatar umadynamicAvatar = this.skinCopy.AddComponent<UMADynamicAvatar>();
-		umadynamicAvatar.Initialize();
-		umadynamicAvatar.umaGenerator = this.generator;
-		umadynamicAvatar.umaData.umaGenerator = this.generator;
-		umadynamicAvatar.umaData.umaRecipe = sourceURAD.umaRecipe.Mirror();
-		umadynamicAvatar.umaData.umaRecipe.MergeMatchingOverlays();
+		UMADynamicAvatar dynamicAvatar = this.skinCopy.AddComponent<UMADynamicAvatar>();
+		dynamicAvatar.Initialize();
+		dynamicAvatar.umaGenerator = this.generator;
+		dynamicAvatar.umaData.umaGenerator = this.generator;
+		dynamicAvatar.umaData.umaRecipe = sourceUmaData.umaRecipe.Mirror();
+		dynamicAvatar.umaData.umaRecipe.MergeMatchingOverlays();
 		// umaToRenderGPU was set to this same source above, so the archetype matches the recipe.
-		umadynamicAvatar.umaData.ArchetypeIsPlayer = this.umaToRenderGPU.ArchetypeIsPlayer;
-		umadynamicAvatar.umaData.ArchetypeName = this.umaToRenderGPU.ArchetypeName;
+		dynamicAvatar.umaData.ArchetypeIsPlayer = this.umaToRenderGPU.ArchetypeIsPlayer;
+		dynamicAvatar.umaData.ArchetypeName = this.umaToRenderGPU.ArchetypeName;
 		// The generator must be a UMAGeneratorBuiltin. Otherwise the cast gives null and the next
 		// line throws.
-		UMAGeneratorBuiltin umageneratorBuiltin = this.generator as UMAGeneratorBuiltin;
-		umadynamicAvatar.animationController = umageneratorBuiltin.characterPreviewController;
+		UMAGeneratorBuiltin builtinGenerator = this.generator as UMAGeneratorBuiltin;
+		dynamicAvatar.animationController = builtinGenerator.characterPreviewController;
 		// The shader swap must wait until the avatar's renderer exists, so it is hooked to
 		// creation and then removed.
-		umadynamicAvatar.umaData.OnCharacterCreated += this.Avatar_UpdatePreviewShader;
-		umadynamicAvatar.UpdateNewRace(true);
+		dynamicAvatar.umaData.OnCharacterCreated += this.Avatar_UpdatePreviewShader;
+		dynamicAvatar.UpdateNewRace(true);
 	}
 
 	private void Avatar_UpdatePreviewShader(UMAData obj)
 	{
 		this.playerAnimator = this.skinCopy.GetComponentInChildren<Animator>();
-		SkinnedMeshRenderer componentInChildren = this.skinCopy.GetComponentInChildren<SkinnedMeshRenderer>();
-		if (componentInChildren != null)
+		SkinnedMeshRenderer skinRenderer = this.skinCopy.GetComponentInChildren<SkinnedMeshRenderer>();
+		if (skinRenderer != null)
 		{
 			// Only material slot 2 gets the glow shader. The length check skips renderers with
 			// fewer slots.
-			if (componentInChildren.materials != null && componentInChildren.materials.Length > 2 && componentInChildren.materials[2] != null)
+			if (skinRenderer.materials != null && skinRenderer.materials.Length > 2 && skinRenderer.materials[2] != null)
 			{
-				componentInChildren.materials[2].shader = Shader.Find("Custom/SDF Glow");
+				skinRenderer.materials[2].shader = Shader.Find("Custom/SDF Glow");
 			}
 			// The shared material is changed too, not only the renderer's own instance.
-			if (componentInChildren.sharedMaterials != null && componentInChildren.sharedMaterials.Length > 2 && componentInChildren.sharedMaterials[2] != null)
+			if (skinRenderer.sharedMaterials != null && skinRenderer.sharedMaterials.Length > 2 && skinRenderer.sharedMaterials[2] != null)
 			{
-				componentInChildren.sharedMaterials[2].shader = Shader.Find("Custom/SDF Glow");
+				skinRenderer.sharedMaterials[2].shader = Shader.Find("Custom/SDF Glow");
 			}
 		}
 		obj.OnCharacterCreated -= this.Avatar_UpdatePreviewShader;

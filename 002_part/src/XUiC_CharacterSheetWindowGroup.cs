@@ -28,10 +28,10 @@ public class XUiC_CharacterSheetWindowGroup : XUiController
 		{
 			GameManager.Instance.windowManager.Open("characterwindow", false, false, true);
 		}
-		XUiC_WindowSelector childByType = XUi.Instance.FindWindowGroupByName("characterwindow").GetChildByType<XUiC_WindowSelector>();
-		if (childByType != null)
+		XUiC_WindowSelector windowSelector = XUi.Instance.FindWindowGroupByName("characterwindow").GetChildByType<XUiC_WindowSelector>();
+		if (windowSelector != null)
 		{
-			childByType.SetSelected("equipment");
+			windowSelector.SetSelected("equipment");
 		}
 		// IsOpen is true only between this group's OnOpen and OnClose.
 		XUiM_PlayerEquipment.IsOpen = true;

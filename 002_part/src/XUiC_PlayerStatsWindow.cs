@@ -32,13 +32,12 @@ public class XUiC_PlayerStatsWindow : XUiController
         // A binding with no field name is not handled here and returns false.
         if (fieldName != null)
         {
-            Dictionary<string, int> dictionary;
             if (bindingIndices == null)
             {
                 // Capacity 26 matches the number of entries. Each value must equal the case label
                 // below that formats it. Keys must match the binding names exactly as spelled,
                 // such as "playerWaterkname".
-                dictionary = new Dictionary<string, int>(26)
+                bindingIndices = new Dictionary<string, int>(26)
                 {
                     {
                         "playerCoreTemp",0
@@ -119,25 +118,24 @@ public class XUiC_PlayerStatsWindow : XUiController
                         "playerZombieKillsname",25
                     },
                 };
-                bindingIndices = dictionary;
             }
-            int num;
+            int index;
             // Names missing from the table fall through and return false, leaving the binding to
             // other handlers.
-            if (bindingIndices.TryGetValue(fieldName, out num))
+            if (bindingIndices.TryGetValue(fieldName, out index))
             {
-                switch (num)
+                switch (index)
                 {
                     case 0:
                         // Until OnOpen has fetched a player, the value bindings yield an empty
                         // string instead of reading stats from a null entity.
-                        value = ((!(this.player != null)) ? string.Empty : XUiM_Player.GetCoreTemp(this.player).ToString());
+                        value = this.player == null ? string.Empty : XUiM_Player.GetCoreTemp(this.player).ToString();
                         return true;
                     case 1:
                         value = Localization.Get("xuiPlayerDeaths", string.Empty);
                         return true;
                     case 2:
-                        value = ((!(this.player != null)) ? string.Empty : XUiM_Player.GetDeaths(this.player).ToString());
+                        value = this.player == null ? string.Empty : XUiM_Player.GetDeaths(this.player).ToString();
                         return true;
                     case 3:
                         value = Localization.Get("xuiPlayerFood", string.Empty);
@@ -145,67 +143,67 @@ public class XUiC_PlayerStatsWindow : XUiController
                     case 4:
                         // "F2" always shows two decimals, so 12.5 becomes "12.50". Only food and
                         // water are formatted this way; the other values use default ToString.
-                        value = ((!(this.player != null)) ? string.Empty : XUiM_Player.GetFood(this.player).ToString("F2"));
+                        value = this.player == null ? string.Empty : XUiM_Player.GetFood(this.player).ToString("F2");
                         return true;
                     case 5:
                         value = Localization.Get("xuiPlayerFoodPercent", string.Empty);
                         return true;
                     case 6:
-                        value = ((!(this.player != null)) ? string.Empty : XUiM_Player.GetFoodPercent(this.player).ToString());
+                        value = this.player == null ? string.Empty : XUiM_Player.GetFoodPercent(this.player).ToString();
                         return true;
                     case 7:
-                        value = ((!(this.player != null)) ? string.Empty : XUiM_Player.GetItemsCrafted(this.player).ToString());
+                        value = this.player == null ? string.Empty : XUiM_Player.GetItemsCrafted(this.player).ToString();
                         return true;
                     case 8:
                         value = Localization.Get("xuiPlayerItemsCrafted", string.Empty);
                         return true;
                     case 9:
-                        value = ((!(this.player != null)) ? string.Empty : XUiM_Player.GetLevel(this.player).ToString());
+                        value = this.player == null ? string.Empty : XUiM_Player.GetLevel(this.player).ToString();
                         return true;
                     case 10:
                         value = Localization.Get("xuiPlayerLevel", string.Empty);
                         return true;
                     case 11:
-                        value = ((!(this.player != null)) ? string.Empty : XUiM_Player.GetLevelPercent(this.player).ToString());
+                        value = this.player == null ? string.Empty : XUiM_Player.GetLevelPercent(this.player).ToString();
                         return true;
                     case 12:
-                        value = ((!(this.player != null)) ? string.Empty : XUiM_Player.GetLongestLife(this.player).ToString());
+                        value = this.player == null ? string.Empty : XUiM_Player.GetLongestLife(this.player).ToString();
                         return true;
                     case 13:
                         value = Localization.Get("xuiPlayerLongestLife", string.Empty);
                         return true;
                     case 14:
-                        value = ((!(this.player != null)) ? string.Empty : XUiM_Player.GetPlayerKills(this.player).ToString());
+                        value = this.player == null ? string.Empty : XUiM_Player.GetPlayerKills(this.player).ToString();
                         return true;
                     case 15:
                         value = Localization.Get("xuiPlayerPlayerKills", string.Empty);
                         return true;
                     case 16:
-                        value = ((!(this.player != null)) ? string.Empty : XUiM_Player.GetKMTraveled(this.player).ToString());
+                        value = this.player == null ? string.Empty : XUiM_Player.GetKMTraveled(this.player).ToString();
                         return true;
                     case 17:
                         value = Localization.Get("xuiPlayerKMTraveled", string.Empty);
                         return true;
                     case 18:
-                        value = ((!(this.player != null)) ? string.Empty : XUiM_Player.GetWater(this.player).ToString("F2"));
+                        value = this.player == null ? string.Empty : XUiM_Player.GetWater(this.player).ToString("F2");
                         return true;
                     case 19:
                         value = Localization.Get("xuiPlayerWater", string.Empty);
                         return true;
                     case 20:
-                        value = ((!(this.player != null)) ? string.Empty : XUiM_Player.GetWaterPercent(this.player).ToString());
+                        value = this.player == null ? string.Empty : XUiM_Player.GetWaterPercent(this.player).ToString();
                         return true;
                     case 21:
-                        value = ((!(this.player != null)) ? string.Empty : XUiM_Player.GetWellness(this.player).ToString());
+                        value = this.player == null ? string.Empty : XUiM_Player.GetWellness(this.player).ToString();
                         return true;
                     case 22:
                         value = Localization.Get("xuiPlayerWellness", string.Empty);
                         return true;
                     case 23:
-                        value = ((!(this.player != null)) ? string.Empty : XUiM_Player.GetWellnessPercent(this.player).ToString());
+                        value = this.player == null ? string.Empty : XUiM_Player.GetWellnessPercent(this.player).ToString();
                         return true;
                     case 24:
-                        value = ((!(this.player != null)) ? string.Empty : XUiM_Player.GetZombieKills(this.player).ToString());
+                        value = this.player == null ? string.Empty : XUiM_Player.GetZombieKills(this.player).ToString();
                         return true;
                     case 25:
                         value = Localization.Get("xuiPlayerZombieKills", string.Empty);
