@@ -34,7 +34,7 @@ namespace ToolkitTests
         static TextBox Box(FormLocal form, string name) { return Ui.Control<TextBox>(form, "tboxE" + name); }
 
         [Fact]
-        public void A6_LoadFilterEditAndSave()
+        public void LanguageFileLoadFilterEditAndSave()
         {
             Ui.Run(u =>
             {
@@ -59,7 +59,7 @@ namespace ToolkitTests
                 };
                 Ui.Click(form, "tboxEFrench_DoubleClick");
                 Assert.Equal("Eau \"bouillie\"", Box(form, "French").Text);
-                Ui.Click(form, "buttC3_Click");
+                Ui.Click(form, "buttClearGerman_Click");
                 Assert.Equal("", Box(form, "German").Text);
 
                 Select(form, "stone");
@@ -80,7 +80,7 @@ namespace ToolkitTests
         }
 
         [Fact]
-        public void A6_SaveWritesHeaderAndQuotedRowsWithoutBom()
+        public void SaveWritesHeaderAndQuotedRowsWithoutBom()
         {
             Ui.Run(u =>
             {
@@ -105,7 +105,7 @@ namespace ToolkitTests
         }
 
         [Fact]
-        public void A6_AddRefusesADuplicateKeyThenDeleteRemoves()
+        public void AddRefusesADuplicateKeyThenDeleteRemoves()
         {
             var ui = Ui.Run(u =>
             {
@@ -140,7 +140,7 @@ namespace ToolkitTests
         }
 
         [Fact]
-        public void A7_MergeOlderTranslationsOnlyIntoUntranslatedEntries()
+        public void MergeOlderTranslationsOnlyIntoUntranslatedEntries()
         {
             var ui = Ui.Run(u =>
             {
@@ -176,14 +176,14 @@ namespace ToolkitTests
         }
 
         [Fact]
-        public void A8_ClearTickedLanguagesInMemory()
+        public void ClearTickedLanguagesInMemory()
         {
             var ui = Ui.Run(u =>
             {
                 var form = Loaded(u);
                 Ui.Click(form, "buttClearLang_Click");
-                Ui.Control<CheckBox>(form, "ckbox2").Checked = true;
-                Ui.Control<CheckBox>(form, "ckbox5").Checked = true;
+                Ui.Control<CheckBox>(form, "ckboxFrench").Checked = true;
+                Ui.Control<CheckBox>(form, "ckboxSpanish").Checked = true;
                 Ui.Click(form, "buttClearLang_Click");
                 foreach (string key in new[] { "meleeClub", "xuiCraft" })
                 {
@@ -197,7 +197,7 @@ namespace ToolkitTests
         }
 
         [Fact]
-        public void A9_SwitchFontAndReportAMissingFontFile()
+        public void SwitchFontAndReportAMissingFontFile()
         {
             var ui = Ui.Run(u =>
             {

@@ -52,19 +52,19 @@ namespace 七日杀工具集.Local
             this.labelChangeFont = new System.Windows.Forms.Label();
             this.gboxClearLang = new System.Windows.Forms.GroupBox();
             this.buttClearLang = new System.Windows.Forms.Button();
-            this.ckbox5 = new System.Windows.Forms.CheckBox();
-            this.ckbox4 = new System.Windows.Forms.CheckBox();
-            this.ckbox3 = new System.Windows.Forms.CheckBox();
-            this.ckbox2 = new System.Windows.Forms.CheckBox();
-            this.ckbox1 = new System.Windows.Forms.CheckBox();
+            this.ckboxSpanish = new System.Windows.Forms.CheckBox();
+            this.ckboxKlingon = new System.Windows.Forms.CheckBox();
+            this.ckboxGerman = new System.Windows.Forms.CheckBox();
+            this.ckboxFrench = new System.Windows.Forms.CheckBox();
+            this.ckboxEnglish = new System.Windows.Forms.CheckBox();
             this.panelEditItem = new System.Windows.Forms.Panel();
             this.buttDingWei = new System.Windows.Forms.Button();
             this.buttCopyKey = new System.Windows.Forms.Button();
-            this.buttC5 = new System.Windows.Forms.Button();
-            this.buttC4 = new System.Windows.Forms.Button();
-            this.buttC3 = new System.Windows.Forms.Button();
-            this.buttC2 = new System.Windows.Forms.Button();
-            this.buttC1 = new System.Windows.Forms.Button();
+            this.buttClearSpanish = new System.Windows.Forms.Button();
+            this.buttClearKlingon = new System.Windows.Forms.Button();
+            this.buttClearGerman = new System.Windows.Forms.Button();
+            this.buttClearFrench = new System.Windows.Forms.Button();
+            this.buttClearEnglish = new System.Windows.Forms.Button();
             this.tboxESpanish = new System.Windows.Forms.TextBox();
             this.labelESpanish = new System.Windows.Forms.Label();
             this.tboxEKlingon = new System.Windows.Forms.TextBox();
@@ -349,11 +349,11 @@ namespace 七日杀工具集.Local
             // gboxClearLang
             // 
             this.gboxClearLang.Controls.Add(this.buttClearLang);
-            this.gboxClearLang.Controls.Add(this.ckbox5);
-            this.gboxClearLang.Controls.Add(this.ckbox4);
-            this.gboxClearLang.Controls.Add(this.ckbox3);
-            this.gboxClearLang.Controls.Add(this.ckbox2);
-            this.gboxClearLang.Controls.Add(this.ckbox1);
+            this.gboxClearLang.Controls.Add(this.ckboxSpanish);
+            this.gboxClearLang.Controls.Add(this.ckboxKlingon);
+            this.gboxClearLang.Controls.Add(this.ckboxGerman);
+            this.gboxClearLang.Controls.Add(this.ckboxFrench);
+            this.gboxClearLang.Controls.Add(this.ckboxEnglish);
             this.gboxClearLang.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.gboxClearLang.ForeColor = System.Drawing.Color.Red;
             this.gboxClearLang.Location = new System.Drawing.Point(0, 608);
@@ -373,65 +373,65 @@ namespace 七日杀工具集.Local
             this.buttClearLang.UseVisualStyleBackColor = true;
             this.buttClearLang.Click += new System.EventHandler(this.buttClearLang_Click);
             // 
-            // ckbox5
+            // ckboxSpanish
             // 
-            this.ckbox5.AutoSize = true;
-            this.ckbox5.Location = new System.Drawing.Point(154, 42);
-            this.ckbox5.Name = "ckbox5";
-            this.ckbox5.Size = new System.Drawing.Size(126, 16);
-            this.ckbox5.TabIndex = 10;
-            this.ckbox5.Text = "西班牙语(Spanish)";
-            this.ckbox5.UseVisualStyleBackColor = true;
+            this.ckboxSpanish.AutoSize = true;
+            this.ckboxSpanish.Location = new System.Drawing.Point(154, 42);
+            this.ckboxSpanish.Name = "ckboxSpanish";
+            this.ckboxSpanish.Size = new System.Drawing.Size(126, 16);
+            this.ckboxSpanish.TabIndex = 10;
+            this.ckboxSpanish.Text = "西班牙语(Spanish)";
+            this.ckboxSpanish.UseVisualStyleBackColor = true;
             // 
-            // ckbox4
+            // ckboxKlingon
             // 
-            this.ckbox4.AutoSize = true;
-            this.ckbox4.Location = new System.Drawing.Point(6, 42);
-            this.ckbox4.Name = "ckbox4";
-            this.ckbox4.Size = new System.Drawing.Size(132, 16);
-            this.ckbox4.TabIndex = 9;
-            this.ckbox4.Text = "克林贡语(EKlingon)";
-            this.ckbox4.UseVisualStyleBackColor = true;
+            this.ckboxKlingon.AutoSize = true;
+            this.ckboxKlingon.Location = new System.Drawing.Point(6, 42);
+            this.ckboxKlingon.Name = "ckboxKlingon";
+            this.ckboxKlingon.Size = new System.Drawing.Size(132, 16);
+            this.ckboxKlingon.TabIndex = 9;
+            this.ckboxKlingon.Text = "克林贡语(EKlingon)";
+            this.ckboxKlingon.UseVisualStyleBackColor = true;
             // 
-            // ckbox3
+            // ckboxGerman
             // 
-            this.ckbox3.AutoSize = true;
-            this.ckbox3.Location = new System.Drawing.Point(297, 20);
-            this.ckbox3.Name = "ckbox3";
-            this.ckbox3.Size = new System.Drawing.Size(96, 16);
-            this.ckbox3.TabIndex = 8;
-            this.ckbox3.Text = "德语(German)";
-            this.ckbox3.UseVisualStyleBackColor = true;
+            this.ckboxGerman.AutoSize = true;
+            this.ckboxGerman.Location = new System.Drawing.Point(297, 20);
+            this.ckboxGerman.Name = "ckboxGerman";
+            this.ckboxGerman.Size = new System.Drawing.Size(96, 16);
+            this.ckboxGerman.TabIndex = 8;
+            this.ckboxGerman.Text = "德语(German)";
+            this.ckboxGerman.UseVisualStyleBackColor = true;
             // 
-            // ckbox2
+            // ckboxFrench
             // 
-            this.ckbox2.AutoSize = true;
-            this.ckbox2.Location = new System.Drawing.Point(154, 20);
-            this.ckbox2.Name = "ckbox2";
-            this.ckbox2.Size = new System.Drawing.Size(96, 16);
-            this.ckbox2.TabIndex = 7;
-            this.ckbox2.Text = "法语(French)";
-            this.ckbox2.UseVisualStyleBackColor = true;
+            this.ckboxFrench.AutoSize = true;
+            this.ckboxFrench.Location = new System.Drawing.Point(154, 20);
+            this.ckboxFrench.Name = "ckboxFrench";
+            this.ckboxFrench.Size = new System.Drawing.Size(96, 16);
+            this.ckboxFrench.TabIndex = 7;
+            this.ckboxFrench.Text = "法语(French)";
+            this.ckboxFrench.UseVisualStyleBackColor = true;
             // 
-            // ckbox1
+            // ckboxEnglish
             // 
-            this.ckbox1.AutoSize = true;
-            this.ckbox1.Location = new System.Drawing.Point(6, 20);
-            this.ckbox1.Name = "ckbox1";
-            this.ckbox1.Size = new System.Drawing.Size(102, 16);
-            this.ckbox1.TabIndex = 6;
-            this.ckbox1.Text = "英语(English)";
-            this.ckbox1.UseVisualStyleBackColor = true;
+            this.ckboxEnglish.AutoSize = true;
+            this.ckboxEnglish.Location = new System.Drawing.Point(6, 20);
+            this.ckboxEnglish.Name = "ckboxEnglish";
+            this.ckboxEnglish.Size = new System.Drawing.Size(102, 16);
+            this.ckboxEnglish.TabIndex = 6;
+            this.ckboxEnglish.Text = "英语(English)";
+            this.ckboxEnglish.UseVisualStyleBackColor = true;
             // 
             // panelEditItem
             // 
             this.panelEditItem.Controls.Add(this.buttDingWei);
             this.panelEditItem.Controls.Add(this.buttCopyKey);
-            this.panelEditItem.Controls.Add(this.buttC5);
-            this.panelEditItem.Controls.Add(this.buttC4);
-            this.panelEditItem.Controls.Add(this.buttC3);
-            this.panelEditItem.Controls.Add(this.buttC2);
-            this.panelEditItem.Controls.Add(this.buttC1);
+            this.panelEditItem.Controls.Add(this.buttClearSpanish);
+            this.panelEditItem.Controls.Add(this.buttClearKlingon);
+            this.panelEditItem.Controls.Add(this.buttClearGerman);
+            this.panelEditItem.Controls.Add(this.buttClearFrench);
+            this.panelEditItem.Controls.Add(this.buttClearEnglish);
             this.panelEditItem.Controls.Add(this.tboxESpanish);
             this.panelEditItem.Controls.Add(this.labelESpanish);
             this.panelEditItem.Controls.Add(this.tboxEKlingon);
@@ -479,65 +479,65 @@ namespace 七日杀工具集.Local
             this.buttCopyKey.UseVisualStyleBackColor = true;
             this.buttCopyKey.Click += new System.EventHandler(this.buttCopyKey_Click);
             // 
-            // buttC5
+            // buttClearSpanish
             // 
-            this.buttC5.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.buttC5.Location = new System.Drawing.Point(383, 223);
-            this.buttC5.Name = "buttC5";
-            this.buttC5.Size = new System.Drawing.Size(23, 23);
-            this.buttC5.TabIndex = 51;
-            this.buttC5.TabStop = false;
-            this.buttC5.Text = "清";
-            this.buttC5.UseVisualStyleBackColor = true;
-            this.buttC5.Click += new System.EventHandler(this.buttC5_Click);
+            this.buttClearSpanish.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttClearSpanish.Location = new System.Drawing.Point(383, 223);
+            this.buttClearSpanish.Name = "buttClearSpanish";
+            this.buttClearSpanish.Size = new System.Drawing.Size(23, 23);
+            this.buttClearSpanish.TabIndex = 51;
+            this.buttClearSpanish.TabStop = false;
+            this.buttClearSpanish.Text = "清";
+            this.buttClearSpanish.UseVisualStyleBackColor = true;
+            this.buttClearSpanish.Click += new System.EventHandler(this.buttClearSpanish_Click);
             // 
-            // buttC4
+            // buttClearKlingon
             // 
-            this.buttC4.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.buttC4.Location = new System.Drawing.Point(383, 194);
-            this.buttC4.Name = "buttC4";
-            this.buttC4.Size = new System.Drawing.Size(23, 23);
-            this.buttC4.TabIndex = 48;
-            this.buttC4.TabStop = false;
-            this.buttC4.Text = "清";
-            this.buttC4.UseVisualStyleBackColor = true;
-            this.buttC4.Click += new System.EventHandler(this.buttC4_Click);
+            this.buttClearKlingon.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttClearKlingon.Location = new System.Drawing.Point(383, 194);
+            this.buttClearKlingon.Name = "buttClearKlingon";
+            this.buttClearKlingon.Size = new System.Drawing.Size(23, 23);
+            this.buttClearKlingon.TabIndex = 48;
+            this.buttClearKlingon.TabStop = false;
+            this.buttClearKlingon.Text = "清";
+            this.buttClearKlingon.UseVisualStyleBackColor = true;
+            this.buttClearKlingon.Click += new System.EventHandler(this.buttClearKlingon_Click);
             // 
-            // buttC3
+            // buttClearGerman
             // 
-            this.buttC3.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.buttC3.Location = new System.Drawing.Point(383, 169);
-            this.buttC3.Name = "buttC3";
-            this.buttC3.Size = new System.Drawing.Size(23, 23);
-            this.buttC3.TabIndex = 47;
-            this.buttC3.TabStop = false;
-            this.buttC3.Text = "清";
-            this.buttC3.UseVisualStyleBackColor = true;
-            this.buttC3.Click += new System.EventHandler(this.buttC3_Click);
+            this.buttClearGerman.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttClearGerman.Location = new System.Drawing.Point(383, 169);
+            this.buttClearGerman.Name = "buttClearGerman";
+            this.buttClearGerman.Size = new System.Drawing.Size(23, 23);
+            this.buttClearGerman.TabIndex = 47;
+            this.buttClearGerman.TabStop = false;
+            this.buttClearGerman.Text = "清";
+            this.buttClearGerman.UseVisualStyleBackColor = true;
+            this.buttClearGerman.Click += new System.EventHandler(this.buttClearGerman_Click);
             // 
-            // buttC2
+            // buttClearFrench
             // 
-            this.buttC2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.buttC2.Location = new System.Drawing.Point(383, 140);
-            this.buttC2.Name = "buttC2";
-            this.buttC2.Size = new System.Drawing.Size(23, 23);
-            this.buttC2.TabIndex = 45;
-            this.buttC2.TabStop = false;
-            this.buttC2.Text = "清";
-            this.buttC2.UseVisualStyleBackColor = true;
-            this.buttC2.Click += new System.EventHandler(this.buttC2_Click);
+            this.buttClearFrench.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttClearFrench.Location = new System.Drawing.Point(383, 140);
+            this.buttClearFrench.Name = "buttClearFrench";
+            this.buttClearFrench.Size = new System.Drawing.Size(23, 23);
+            this.buttClearFrench.TabIndex = 45;
+            this.buttClearFrench.TabStop = false;
+            this.buttClearFrench.Text = "清";
+            this.buttClearFrench.UseVisualStyleBackColor = true;
+            this.buttClearFrench.Click += new System.EventHandler(this.buttClearFrench_Click);
             // 
-            // buttC1
+            // buttClearEnglish
             // 
-            this.buttC1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.buttC1.Location = new System.Drawing.Point(383, 116);
-            this.buttC1.Name = "buttC1";
-            this.buttC1.Size = new System.Drawing.Size(23, 23);
-            this.buttC1.TabIndex = 44;
-            this.buttC1.TabStop = false;
-            this.buttC1.Text = "清";
-            this.buttC1.UseVisualStyleBackColor = true;
-            this.buttC1.Click += new System.EventHandler(this.buttC1_Click);
+            this.buttClearEnglish.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.buttClearEnglish.Location = new System.Drawing.Point(383, 116);
+            this.buttClearEnglish.Name = "buttClearEnglish";
+            this.buttClearEnglish.Size = new System.Drawing.Size(23, 23);
+            this.buttClearEnglish.TabIndex = 44;
+            this.buttClearEnglish.TabStop = false;
+            this.buttClearEnglish.Text = "清";
+            this.buttClearEnglish.UseVisualStyleBackColor = true;
+            this.buttClearEnglish.Click += new System.EventHandler(this.buttClearEnglish_Click);
             // 
             // tboxESpanish
             // 
@@ -800,11 +800,11 @@ namespace 七日杀工具集.Local
         private System.Windows.Forms.Panel panelETools;
         private System.Windows.Forms.Button buttDingWei;
         private System.Windows.Forms.Button buttCopyKey;
-        private System.Windows.Forms.Button buttC5;
-        private System.Windows.Forms.Button buttC4;
-        private System.Windows.Forms.Button buttC3;
-        private System.Windows.Forms.Button buttC2;
-        private System.Windows.Forms.Button buttC1;
+        private System.Windows.Forms.Button buttClearSpanish;
+        private System.Windows.Forms.Button buttClearKlingon;
+        private System.Windows.Forms.Button buttClearGerman;
+        private System.Windows.Forms.Button buttClearFrench;
+        private System.Windows.Forms.Button buttClearEnglish;
         private System.Windows.Forms.TextBox tboxESpanish;
         private System.Windows.Forms.Label labelESpanish;
         private System.Windows.Forms.TextBox tboxEKlingon;
@@ -833,11 +833,11 @@ namespace 七日杀工具集.Local
         private System.Windows.Forms.Button buttLTA147SeleFile;
         private System.Windows.Forms.GroupBox gboxClearLang;
         private System.Windows.Forms.Button buttClearLang;
-        private System.Windows.Forms.CheckBox ckbox5;
-        private System.Windows.Forms.CheckBox ckbox4;
-        private System.Windows.Forms.CheckBox ckbox3;
-        private System.Windows.Forms.CheckBox ckbox2;
-        private System.Windows.Forms.CheckBox ckbox1;
+        private System.Windows.Forms.CheckBox ckboxSpanish;
+        private System.Windows.Forms.CheckBox ckboxKlingon;
+        private System.Windows.Forms.CheckBox ckboxGerman;
+        private System.Windows.Forms.CheckBox ckboxFrench;
+        private System.Windows.Forms.CheckBox ckboxEnglish;
         private System.Windows.Forms.GroupBox gboxChangeFont;
         private System.Windows.Forms.Button buttCFDefault;
         private System.Windows.Forms.Button buttCFChinese;

@@ -623,7 +623,7 @@ namespace 七日杀工具集.Local
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void buttC1_Click(object sender, EventArgs e)
+        private void buttClearEnglish_Click(object sender, EventArgs e)
         {
             tboxEEnglish.Clear();
         }
@@ -633,7 +633,7 @@ namespace 七日杀工具集.Local
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void buttC2_Click(object sender, EventArgs e)
+        private void buttClearFrench_Click(object sender, EventArgs e)
         {
             tboxEFrench.Clear();
         }
@@ -642,7 +642,7 @@ namespace 七日杀工具集.Local
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void buttC3_Click(object sender, EventArgs e)
+        private void buttClearGerman_Click(object sender, EventArgs e)
         {
             tboxEGerman.Clear();
         }
@@ -652,7 +652,7 @@ namespace 七日杀工具集.Local
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void buttC4_Click(object sender, EventArgs e)
+        private void buttClearKlingon_Click(object sender, EventArgs e)
         {
             tboxEKlingon.Clear();
         }
@@ -662,7 +662,7 @@ namespace 七日杀工具集.Local
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void buttC5_Click(object sender, EventArgs e)
+        private void buttClearSpanish_Click(object sender, EventArgs e)
         {
             tboxESpanish.Clear();
         }
@@ -963,11 +963,11 @@ namespace 七日杀工具集.Local
         private void buttClearLang_Click(object sender, EventArgs e)
         {
             // At least one language must be chosen before anything is cleared.
-            if(!ckbox1.Checked
-                && !ckbox2.Checked
-                && !ckbox3.Checked
-                && !ckbox4.Checked
-                && !ckbox5.Checked)
+            if(!ckboxEnglish.Checked
+                && !ckboxFrench.Checked
+                && !ckboxGerman.Checked
+                && !ckboxKlingon.Checked
+                && !ckboxSpanish.Checked)
             {
                 MessageBox.Show("请选择要清空的语言！");
                 return;
@@ -978,23 +978,23 @@ namespace 七日杀工具集.Local
 
             foreach(StrItem item in StrItems)
             {
-                if(ckbox1.Checked)
+                if(ckboxEnglish.Checked)
                 {
                     item.English = "";
                 }
-                if (ckbox2.Checked)
+                if (ckboxFrench.Checked)
                 {
                     item.French = "";
                 }
-                if (ckbox3.Checked)
+                if (ckboxGerman.Checked)
                 {
                     item.German = "";
                 }
-                if (ckbox4.Checked)
+                if (ckboxKlingon.Checked)
                 {
                     item.Klingon = "";
                 }
-                if (ckbox5.Checked)
+                if (ckboxSpanish.Checked)
                 {
                     item.Spanish = "";
                 }
