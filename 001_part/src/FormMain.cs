@@ -64,13 +64,13 @@ namespace 七日杀工具集
                 buttFormLocal.Enabled = false;
                 return false;
             }
-            else if (dir.GetFiles("Localization.txt").Length == 0)
+            else if (dir.GetFiles(GlobalInfo.FNLocal1).Length == 0)
             {
                 MessageBox.Show("找不到“Localization.txt”,语言文件编辑工具被禁用！");
                 buttFormLocal.Enabled = false;
                 return false;
             }
-            else if (dir.GetFiles("Localization - Quest.txt").Length == 0)
+            else if (dir.GetFiles(GlobalInfo.FNLocal2).Length == 0)
             {
                 MessageBox.Show("找不到“Localization - Quest.txt”，语言文件编辑工具被禁用！");
                 buttFormLocal.Enabled = false;

@@ -110,7 +110,6 @@ namespace 七日杀工具集.Stack
                 }
                 else
                 {
-                    StackItemsF = new List<StackItem>();
                     // Filters below remove entries from this copy only. StackItems stays complete,
                     // because it is the list that gets saved.
                     StackItemsF = this.StackItems.ToList();
@@ -211,7 +210,7 @@ namespace 七日杀工具集.Stack
                         // separately. It only writes when the number differs from the
                         // original stack text. For example, original "64" with the box set to 128
                         // stores "128"; original "64" with the box at 64 writes nothing.
-                        var tItems = (this.StackItems.Where(S => S.ID == tboxEID.Text && S.Stacktype.ToString() == tboxEType.Text).ToList())[0].StackNum = numEDStack.Value.ToString();
+                        this.StackItems.Where(S => S.ID == tboxEID.Text && S.Stacktype.ToString() == tboxEType.Text).ToList()[0].StackNum = numEDStack.Value.ToString();
                     }
                 }
             }
