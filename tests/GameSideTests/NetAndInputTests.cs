@@ -17,7 +17,7 @@ namespace GameSideTests
         }
 
         [Fact]
-        public void B1_SimpleRpcComesBackAndReachesTheCallbacks()
+        public void SimpleRpcComesBackAndReachesTheCallbacks()
         {
             Host.NewScene(true);
             var p = (NetPackageSimpleRPC)RoundTrip(new NetPackageSimpleRPC(42, SimpleRPCType.Reset), null);
@@ -31,7 +31,7 @@ namespace GameSideTests
         }
 
         [Fact]
-        public void B1_WritesTypeThenIdThenOneTypeByte()
+        public void SimpleRpcWritesTypeThenIdThenOneTypeByte()
         {
             MemoryStream bytes = new MemoryStream();
             new NetPackageSimpleRPC(0x01020304, SimpleRPCType.Activate).write(new BinaryWriter(bytes));
@@ -39,7 +39,7 @@ namespace GameSideTests
         }
 
         [Fact]
-        public void B2_RequestToEnterGamePassesItsSender()
+        public void RequestToEnterGamePassesItsSender()
         {
             Host.NewScene(true);
             var sender = new ClientInfo { playerName = "newcomer" };
@@ -51,7 +51,7 @@ namespace GameSideTests
         }
 
         [Fact]
-        public void B3_RelayPassesPressAndHoverToTheirOwnMethods()
+        public void RelayPassesPressAndHoverToTheirOwnMethods()
         {
             Host.NewScene(false);
             GameObject button = new GameObject("button");
@@ -64,7 +64,7 @@ namespace GameSideTests
         }
 
         [Fact]
-        public void B3_RelayWithoutReceiverOrMethodDoesNothing()
+        public void RelayWithoutReceiverOrMethodDoesNothing()
         {
             Host.NewScene(false);
             GameObject button = new GameObject("button");
@@ -84,7 +84,7 @@ namespace GameSideTests
         }
 
         [Fact]
-        public void B4_HoverInfoShowsLocalizedOrRawTextsAndHides()
+        public void HoverInfoShowsLocalizedOrRawTextsAndHides()
         {
             Host.NewScene(false);
             GameObject option = new GameObject("option");

@@ -16,7 +16,7 @@ namespace GameSideTests
         }
 
         [Fact]
-        public void B9_AwakeHooksButtonsFillsListsAndOnEnableLoadsPrefs()
+        public void AwakeHooksButtonsFillsListsAndOnEnableLoadsPrefs()
         {
             Host.NewScene(false);
             GamePrefs.Set(EnumGamePrefs.OptionsVsync, 2);
@@ -40,7 +40,7 @@ namespace GameSideTests
         }
 
         [Fact]
-        public void B9_ViewDistanceIsGreyedInAWorld()
+        public void ViewDistanceIsGreyedInAWorld()
         {
             Open(true);
             var slider = Host.Find<UISlider>(307202);
@@ -52,7 +52,7 @@ namespace GameSideTests
         }
 
         [Fact]
-        public void B9_SliderMappingsAndLodFloor()
+        public void SliderMappingsAndLodFloor()
         {
             Host.NewScene(false);
             GamePrefs.Set(EnumGamePrefs.OptionsViewDistance, 20);
@@ -77,7 +77,7 @@ namespace GameSideTests
         }
 
         [Fact]
-        public void B9_OkAppliesSavesClosesAndRaisesChanged()
+        public void OkAppliesSavesClosesAndRaisesChanged()
         {
             var options = Open(false);
             int changed = 0;
@@ -108,7 +108,7 @@ namespace GameSideTests
         }
 
         [Fact]
-        public void B9_CancelClosesWithoutSaving()
+        public void CancelClosesWithoutSaving()
         {
             var options = Open(false);
             var before = new Dictionary<EnumGamePrefs, object>(GamePrefs.Instance.Saved);
@@ -121,7 +121,7 @@ namespace GameSideTests
         }
 
         [Fact]
-        public void B9_DefaultsResetReloadAndSaveAndPresetReloads()
+        public void DefaultsResetReloadAndSaveAndPresetReloads()
         {
             var options = Open(false);
             GamePrefs.Set(EnumGamePrefs.OptionsFieldOfView, 80);

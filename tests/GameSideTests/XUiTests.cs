@@ -8,7 +8,7 @@ namespace GameSideTests
     public class XUiTests
     {
         [Fact]
-        public void B5_CharacterSheetOpensCharacterWindowOnEquipment()
+        public void CharacterSheetOpensCharacterWindowOnEquipment()
         {
             Host.NewScene(true);
             XUiC_ActiveBuffList buffs;
@@ -27,7 +27,7 @@ namespace GameSideTests
         }
 
         [Fact]
-        public void B6_ColorPickerSetsAndSamplesHueSaturationValue()
+        public void ColorPickerSetsAndSamplesHueSaturationValue()
         {
             Host.NewScene(false);
             XUiV_Texture square, strip;
@@ -66,7 +66,7 @@ namespace GameSideTests
         }
 
         [Fact]
-        public void B7_CharacterFrameShowsPlayerPreviewAndEquips()
+        public void CharacterFrameShowsPlayerPreviewAndEquips()
         {
             Host.NewScene(true);
             XUiController skinwear;
@@ -115,7 +115,7 @@ namespace GameSideTests
         }
 
         [Fact]
-        public void B8_StatsBindingsGiveValuesAndLabels()
+        public void StatsBindingsGiveValuesAndLabels()
         {
             Host.NewScene(true);
             var window = new XUiC_PlayerStatsWindow { ViewComponent = new XUiView() };
@@ -128,7 +128,7 @@ namespace GameSideTests
         }
 
         [Fact]
-        public void B8_BeforeOpenEmptyAndUnknownOrNullNamesUnhandled()
+        public void BeforeOpenEmptyAndUnknownOrNullNamesUnhandled()
         {
             Host.NewScene(true);
             var window = new XUiC_PlayerStatsWindow { ViewComponent = new XUiView() };
@@ -139,7 +139,7 @@ namespace GameSideTests
         }
 
         [Fact]
-        public void B8_RefreshAtMostEveryQuarterSecondFullOnceAfterOpen()
+        public void RefreshAtMostEveryQuarterSecondFullOnceAfterOpen()
         {
             Host.NewScene(true);
             var window = new XUiC_PlayerStatsWindow { ViewComponent = new XUiView() };

@@ -28,7 +28,7 @@ namespace ToolkitTests
         }
 
         [Fact]
-        public void A1_StartInGameFolderShowsTitleAndKeepsEditor()
+        public void StartInGameFolderShowsTitleAndKeepsEditor()
         {
             var ui = Ui.Run(u =>
             {
@@ -41,7 +41,7 @@ namespace ToolkitTests
         }
 
         [Fact]
-        public void A1_MissingGameExeClosesAndMissingLanguageFileDisablesOnlyTheEditor()
+        public void MissingGameExeClosesAndMissingLanguageFileDisablesOnlyTheEditor()
         {
             var ui = Ui.Run(u =>
             {
@@ -64,7 +64,7 @@ namespace ToolkitTests
         }
 
         [Fact]
-        public void A2_A3_ApplyThenRestoreLanguage()
+        public void ApplyThenRestoreLanguage()
         {
             var ui = Ui.Run(u =>
             {
@@ -89,7 +89,7 @@ namespace ToolkitTests
         }
 
         [Fact]
-        public void A2_NoChangesNothingAndAMissingFileFails()
+        public void ApplyLanguageNoChangesNothingAndAMissingFileFails()
         {
             var ui = Ui.Run(u =>
             {
@@ -110,7 +110,7 @@ namespace ToolkitTests
         }
 
         [Fact]
-        public void A4_A5_BigBackpackThenRestoreThenBigAgain()
+        public void BigBackpackThenRestoreThenBigAgain()
         {
             Ui.Run(u =>
             {

@@ -33,7 +33,7 @@ namespace ToolkitTests
         }
 
         [Fact]
-        public void A10_LoadFilterEditAndSaveStackNumbers()
+        public void LoadFilterEditAndSaveStackNumbers()
         {
             Ui.Run(u =>
             {
@@ -65,7 +65,7 @@ namespace ToolkitTests
         }
 
         [Fact]
-        public void A10_SavedNumbersLandInTheirOwnFile()
+        public void SavedNumbersLandInTheirOwnFile()
         {
             var ui = Ui.Run(u =>
             {
@@ -93,7 +93,7 @@ namespace ToolkitTests
         }
 
         [Fact]
-        public void A10_OpensOnlyWithItemsAndBlocks()
+        public void OpensOnlyWithItemsAndBlocks()
         {
             var ui = Ui.Run(u =>
             {
@@ -105,7 +105,7 @@ namespace ToolkitTests
         }
 
         [Fact]
-        public void A11_CopyOlderNumbersByIdNameForThatTypeOnly()
+        public void CopyOlderNumbersByIdNameForThatTypeOnly()
         {
             var ui = Ui.Run(u =>
             {
