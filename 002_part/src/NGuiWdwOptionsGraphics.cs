@@ -84,10 +84,6 @@ public class NGuiWdwOptionsGraphics : MonoBehaviour, INGuiButtonOnClick
 	private string[] hudSizeOptions = new string[] { A.QD.PP(308590), A.QD.PP(308601), A.QD.PP(308614) };
 	private string[] graphicsQualityOptions = new string[] { A.QD.PP(276579), A.QD.PP(308601), A.QD.PP(276599), A.QD.PP(308400), A.QD.PP(160733) };
 
-	public NGuiWdwOptionsGraphics()
-	{
-	}
-
 	/// <summary>
 	/// The add and remove accessors are synchronized, but raising the event in ApplyChanges reads
 	/// the field without that lock.

@@ -7,11 +7,6 @@ using UnityEngine;
 /// </summary>
 public class NetPackageRequestToEnterGame : NetPackage
 {
-    public NetPackageRequestToEnterGame()
-    {
-    }
-
-
     public override NetPackageType GetPackageId()
     {
         return NetPackageType.RequestToEnterGame;

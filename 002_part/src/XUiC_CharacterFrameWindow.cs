@@ -9,10 +9,6 @@ using UnityEngine;
 /// </summary>
 public class XUiC_CharacterFrameWindow : XUiController
 {
-	public XUiC_CharacterFrameWindow()
-	{
-	}
-
 	public override void Init()
 	{
 		base.Init();

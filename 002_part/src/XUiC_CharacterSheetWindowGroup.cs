@@ -1,9 +1,5 @@
 public class XUiC_CharacterSheetWindowGroup : XUiController
 {
-	public XUiC_CharacterSheetWindowGroup()
-	{
-	}
-
 	public override void Init()
 	{
 		base.Init();

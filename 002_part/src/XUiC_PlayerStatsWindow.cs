@@ -17,10 +17,6 @@ public class XUiC_PlayerStatsWindow : XUiController
     /// </summary>
     private static Dictionary<string, int> bindingIndices;
 
-    public XUiC_PlayerStatsWindow()
-    {
-    }
-
     public override void Init()
     {
         base.Init();
