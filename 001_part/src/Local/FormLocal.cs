@@ -361,7 +361,7 @@ namespace 七日杀工具集.Local
                     }
                 }
 
-                //创建文件，写入出错时也会关闭
+                //创建文件，using块结束时关闭资源，写入出错时也会关闭
                 using (var fileStream = new System.IO.FileStream(filePath, System.IO.FileMode.Create))
                 // 设置文件格式为 UTF8无BOM
                 using (var streamWriter = new System.IO.StreamWriter(fileStream, new UTF8Encoding(false)))
@@ -373,9 +373,6 @@ namespace 七日杀工具集.Local
                     {
                         streamWriter.WriteLine(StrItems[i].ToStr());
                     }
-                    //关闭资源
-                    streamWriter.Close();
-                    fileStream.Close();
                 }
                 //清空条目的缓存数据
                 filePath = "";
